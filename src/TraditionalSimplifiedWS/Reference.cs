@@ -16,15 +16,7 @@ namespace TraditionalSimplified.TraditionalSimplifiedWS
         /// </summary>
         public TraditionalSimplifiedWebService()
         {
-            String urlSetting = ConfigurationManager.AppSettings["TraditionalSimplified.TraditionalSimplifiedWS.TraditionalSimplifiedWebService"];
-            if (urlSetting != null)
-            {
-                this.Url = urlSetting;
-            }
-            else
-            {
-                this.Url = "http://www.webxml.com.cn/WebServices/TraditionalSimplifiedWebService.asmx";
-            }
+            this.Url = ConfigurationManager.AppSettings["TraditionalSimplified.TraditionalSimplifiedWS.TraditionalSimplifiedWebService"];
         }
         #endregion
 
