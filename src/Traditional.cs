@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Net;
 using System.Windows.Forms;
 using TraditionalSimplified.TraditionalSimplifiedWS;
 
@@ -85,7 +86,14 @@ namespace TraditionalSimplified
                 return;
             }
 
-            tbTradLaterStrContext.Text = this.traditionSimplified(tradTypeIndex, tradContext);
+            try
+            {
+                tbTradLaterStrContext.Text = this.traditionSimplified(tradTypeIndex, tradContext);
+            }
+            catch (WebException)
+            {
+                MessageBox.Show("转换服务连接失败，请检查网络！");
+            }
         }
         /// <summary>
         /// 清除转换内容

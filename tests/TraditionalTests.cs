@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using Xunit;
 
@@ -68,11 +69,14 @@ namespace TraditionalSimplified.Tests
         [Theory]
         [InlineData(-1, "头发", "请选择转换类型！")]
         [InlineData(0, "  ", "请输入要转换的内容！")]
+        [InlineData(0, "头发", "转换服务连接失败，请检查网络！")]
         public void TraditionChecksShowTheirMessage(int type, String text, String message)
         {
             using (Traditional form = new Traditional())
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
             {
+                // 服务地址指向一个没有服务的端口
+                ((SoapHttpClientProtocol)typeof(Traditional).GetField("TSWS", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Url = "http://localhost:1/";
                 ((ComboBox)Box(form, "cbTradTypeContext")).SelectedIndex = type;
                 Box(form, "tbTradStrContext").Text = text;
                 Box(form, "tbTradLaterStrContext").Text = "旧";
